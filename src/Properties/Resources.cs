@@ -3,9 +3,6 @@ using System.Drawing;
 
 namespace MyScreenCaptureTool.Properties
 {
-    /// <summary>
-    /// The text handle images, loaded from the PNGs embedded beside this file.
-    /// </summary>
     internal static class Resources
     {
         internal static readonly Bitmap ImageMove = new Bitmap(typeof(Resources), "ImageMove.png");
