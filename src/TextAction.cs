@@ -13,17 +13,15 @@ namespace MyScreenCaptureTool
             {
                 BarOn = false; //ヒットテストで終了した際に、|を削除するため
             }
-            Point point = Point;
-
-            g.DrawString(Text + (BarOn ? "|" : ""), Font, Brush, point);
+            g.DrawString(Text + (BarOn ? "|" : ""), Font, Brush, Point);
 
             if (IsEditMode)
             {
                 // Handles sit 20 pixels above the text; this value is stored so hit tests use the
                 // position of the last draw.
-                m_handleYLocation = point.Y - 20;
-                g.DrawImage(Resources.ImageMove, new Point(point.X, m_handleYLocation));
-                g.DrawImage(Resources.ImageFinish, new Point(point.X + 20, m_handleYLocation));
+                m_handleYLocation = Point.Y - 20;
+                g.DrawImage(Resources.ImageMove, new Point(Point.X, m_handleYLocation));
+                g.DrawImage(Resources.ImageFinish, new Point(Point.X + 20, m_handleYLocation));
             }
         }
 
@@ -32,16 +30,13 @@ namespace MyScreenCaptureTool
         /// </summary>
         public bool IsOnMoveImage(Point p)
         {
-            Point point = Point;
-            return new Rectangle(point.X, m_handleYLocation, 16, 16).Contains(p);
+            return new Rectangle(Point.X, m_handleYLocation, 16, 16).Contains(p);
         }
 
         public bool IsOnFinishImage(Point p)
         {
-            Point point = Point;
-            int x = point.X + 20;
             // Matches the finish image drawn 20 pixels right of the move image.
-            return new Rectangle(x, m_handleYLocation, 44, 21).Contains(p);
+            return new Rectangle(Point.X + 20, m_handleYLocation, 44, 21).Contains(p);
         }
     }
 }
